@@ -9,10 +9,8 @@ internal static unsafe class Program
 {
     private static long Handle(object target) => (long)GCHandle.ToIntPtr(GCHandle.Alloc(target));
 
-    private static int Main(string[] args)
-    {
-        if (args.Length == 0)
-        {
+    private static int Main(string[] args) {
+        if (args.Length == 0) {
             Console.Error.WriteLine("usage: example table [parameter rowid] [type names...]");
             return 2;
         }
@@ -24,8 +22,7 @@ internal static unsafe class Program
         Console.WriteLine(command.CommandText);
         for (int i = 0; i < command.Parameters.Count; i++)
             Console.WriteLine($"{command.Parameters[i].ParameterName} = {command.Parameters[i].Value}");
-        for (int i = withParameter ? 3 : 1; i < args.Length; i++)
-        {
+        for (int i = withParameter ? 3 : 1; i < args.Length; i++) {
             long type = Handle(Type.GetType(args[i], true));
             bool supported = Module1.SupportedField((MIAdoDotNetSystemType*)&type);
             Console.WriteLine($"{args[i]} {(supported ? "supported" : "not supported")}");

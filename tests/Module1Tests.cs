@@ -11,8 +11,7 @@ public unsafe class Module1Tests
     // The native caller's part: a GCHandle to the object, whose value goes in an 8-byte handle.
     private static long Handle(object target) => (long)GCHandle.ToIntPtr(GCHandle.Alloc(target));
 
-    private static bool[] Supported(object target)
-    {
+    private static bool[] Supported(object target) {
         long handle = Handle(target);
         var coltype = (MIAdoDotNetSystemType*)&handle;
         return new[] {
@@ -35,25 +34,21 @@ public unsafe class Module1Tests
         Assert.Throws<InvalidCastException>(() => Supported("System.Int32"));
 
     [Fact]
-    public void FieldKinds()
-    {
+    public void FieldKinds() {
         var numeric = new[] { ATT_INT, ATT_LONG, ATT_FLOAT, ATT_DOUBLE, ATT_DECIMAL };
         var variableLength = new[] { ATT_LORCHAR, ATT_UORCHAR, ATT_MEMO, ATT_LOBINARY, ATT_UOBINARY };
-        foreach (var kind in Enum.GetValues<ALLTYPE_TYPE>())
-        {
+        foreach (var kind in Enum.GetValues<ALLTYPE_TYPE>()) {
             Assert.Equal(numeric.Contains(kind), Module1.IsNumericType(kind));
             Assert.Equal(variableLength.Contains(kind), Module1.IsVariableLengthType(kind));
         }
     }
 
     [Fact]
-    public void TableCommandKeepsNoParameterFromAnEarlierRun()
-    {
+    public void TableCommandKeepsNoParameterFromAnEarlierRun() {
         var command = new OleDbCommand();
         long handle = Handle(command);
         var cmd = (MIAdoDotNetOleDbCommand*)&handle;
-        fixed (char* table = "Cities", param = "RowID")
-        {
+        fixed (char* table = "Cities", param = "RowID") {
             Assert.True(Module1.PrepareTableCommand(null, cmd, table, param, 7));
             Assert.Equal("SELECT * FROM Cities WHERE RowID = ?", command.CommandText);
             Assert.Equal(1, command.Parameters.Count);

@@ -22,8 +22,7 @@ namespace System.Data.OleDb
         public OleDbParameter this[string name] =>
             items.Find(p => p.ParameterName == name) ?? throw new IndexOutOfRangeException(name);
         public void Clear() => items.Clear();
-        public OleDbParameter Add(string name, OleDbType type)
-        {
+        public OleDbParameter Add(string name, OleDbType type) {
             var parameter = new OleDbParameter(name, type);
             items.Add(parameter);
             return parameter;
