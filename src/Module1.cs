@@ -43,15 +43,15 @@ internal unsafe partial class Module1
         return false;
     }
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool InsertRow(AccessInfo* self, Ixbemex.je* Values, uint* pRowID) {
+    internal static unsafe bool InsertRow(AccessInfo* self, Ixbemex.RowValues* Values, uint* pRowID) {
         return false;
     }
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool CreateColumns(AccessInfo* self, std.cq* vctColumnInfo, void* ptmd) {
+    internal static unsafe bool CreateColumns(AccessInfo* self, std.vector* vctColumnInfo, void* ptmd) {
         return false;
     }
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool UpdateRow(AccessInfo* self, Ixbemex.je* Values, uint RowID) {
+    internal static unsafe bool UpdateRow(AccessInfo* self, Ixbemex.RowValues* Values, uint RowID) {
         return false;
     }
     [return: MarshalAs(UnmanagedType.U1)]
@@ -59,7 +59,7 @@ internal unsafe partial class Module1
         // Ten type codes count as supported, for example Int32, String and DateTime; every other
         // code returns false, such as Char, SByte, UInt32 and Object. SupportedField holds the
         // same list, so the two must change together.
-        TypeCode code = Type.GetTypeCode(GetSystemType((cw*)coltype));
+        TypeCode code = Type.GetTypeCode(GetSystemType((SystemTypeHandle*)coltype));
         switch (code) {
         case TypeCode.Byte:
         case TypeCode.Int16:
@@ -81,11 +81,11 @@ internal unsafe partial class Module1
         return !IsSupportedColumnType(self, coltype);
     }
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool ReadRow(AccessInfo* self, Ixbemex.je* Values, uint RowID, bool* pbDeleted) {
+    internal static unsafe bool ReadRow(AccessInfo* self, Ixbemex.RowValues* Values, uint RowID, bool* pbDeleted) {
         return false;
     }
     [System.Security.SecuritySafeCritical]
-    internal static unsafe Type GetSystemType(cw* handle) {
+    internal static unsafe Type GetSystemType(SystemTypeHandle* handle) {
         // The first 8 bytes at the handle hold a GCHandle value, so the read is always 64-bit
         // whatever the process bitness.
         IntPtr ptr = new IntPtr(*(long*)handle);
@@ -136,7 +136,7 @@ internal unsafe partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool SupportedField(MIAdoDotNetSystemType* coltype) {
         // This is the same list as in IsSupportedColumnType, but it takes no AccessInfo.
-        TypeCode code = Type.GetTypeCode(GetSystemType((cw*)coltype));
+        TypeCode code = Type.GetTypeCode(GetSystemType((SystemTypeHandle*)coltype));
         switch (code) {
         case TypeCode.Byte:
         case TypeCode.Int16:
@@ -162,7 +162,7 @@ internal unsafe partial class Module1
         return true;
     }
     [System.Security.SecuritySafeCritical]
-    internal static unsafe OleDbCommand GetOleDbCommand(ke* handle) {
+    internal static unsafe OleDbCommand GetOleDbCommand(OleDbCommandHandle* handle) {
         // Same layout as in GetSystemType: the first 8 bytes at the handle hold a GCHandle value
         // whose target must be an OleDbCommand.
         IntPtr ptr = new IntPtr(*(long*)handle);
@@ -184,15 +184,15 @@ internal unsafe partial class Module1
             sbt.Append(new string(afa));
         }
 
-        GetOleDbCommand((ke*)cmd).CommandText = sbt.ToString();
+        GetOleDbCommand((OleDbCommandHandle*)cmd).CommandText = sbt.ToString();
         // Earlier parameters are cleared so that a reused command never keeps a binding from a
         // previous table.
-        GetOleDbCommand((ke*)cmd).Parameters.Clear();
+        GetOleDbCommand((OleDbCommandHandle*)cmd).Parameters.Clear();
         if (pszParamName != null) {
             // The parameter is typed OleDbType.Integer, and the uint value is stored boxed as its
             // Value.
-            GetOleDbCommand((ke*)cmd).Parameters.Add(pszParamNameStr, OleDbType.Integer);
-            GetOleDbCommand((ke*)cmd).Parameters[pszParamNameStr].Value = val;
+            GetOleDbCommand((OleDbCommandHandle*)cmd).Parameters.Add(pszParamNameStr, OleDbType.Integer);
+            GetOleDbCommand((OleDbCommandHandle*)cmd).Parameters[pszParamNameStr].Value = val;
         }
 
         return true;
@@ -200,7 +200,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// The three TraceString overloads ignore their argument.
     /// </summary>
-    internal static unsafe void TraceString(std.cp* str) {
+    internal static unsafe void TraceString(std.basic_string* str) {
     }
     internal static unsafe void TraceString(MIAdoDotNetString* s) {
     }

@@ -11,16 +11,16 @@ internal struct MIAdoDotNetStringBuilder { }
 [StructLayout(LayoutKind.Sequential, Size = 8)]
 internal struct MIAdoDotNetSystemType { }
 [StructLayout(LayoutKind.Sequential, Size = 8)]
-internal struct cw { }
+internal struct SystemTypeHandle { }
 [StructLayout(LayoutKind.Sequential, Size = 8)]
 internal struct MIAdoDotNetOleDbCommand { }
 [StructLayout(LayoutKind.Sequential, Size = 8)]
-internal struct ke { }
+internal struct OleDbCommandHandle { }
 
 namespace Ixbemex
 {
     internal struct AllType { }
-    internal struct je { }
+    internal struct RowValues { }
     internal enum ALLTYPE_TYPE
     {
         ATT_INT, ATT_LONG, ATT_FLOAT, ATT_DOUBLE, ATT_DECIMAL, ATT_LORCHAR,
@@ -32,6 +32,6 @@ namespace Ixbemex
 
 namespace std
 {
-    internal struct cq { }
-    internal struct cp { }
+    internal struct vector { }
+    internal struct basic_string { }
 }
