@@ -174,14 +174,14 @@ internal unsafe partial class Module1
         StringBuilder sbt = new StringBuilder();
         // The builder is new and empty, so this removal does nothing.
         sbt.Remove(0, sbt.Length);
-        sbt.Append(new string(afc));
+        sbt.Append(new string(SelectAllFrom));
         sbt.Append(new string(pszTblName));
         var pszParamNameStr = new string(pszParamName);
         if (pszParamName != null) {
-            sbt.Append(new string(aef));
+            sbt.Append(new string(Where));
             sbt.Append(pszParamNameStr);
-            sbt.Append(new string(afk));
-            sbt.Append(new string(afa));
+            sbt.Append(new string(EqualsSign));
+            sbt.Append(new string(ParameterMarker));
         }
 
         GetOleDbCommand((OleDbCommandHandle*)cmd).CommandText = sbt.ToString();
